@@ -313,6 +313,8 @@ public class JobTests : Play {
     Do("wait 8");
     Shows("  fadingMask: ETC/WHITE", "  thankYou: ETC/THANKYOU", "  EndScene: ETC/ENDSCENE y -20", "buttons: information");
     Heard("ad: shown and closed");
+    Do("click information", "tap 387 635");
+    Shows("buttons: information");
   }
 
   [Fact]
