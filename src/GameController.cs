@@ -3205,9 +3205,10 @@ public class GameController : MonoBehaviour {
     if(CheckTouchPos(windowClosePos)){
       searchSound.Play();
       informationMode = false;
-      disabledUI = false;
       informationWindow.gameObject.SetActive(false);
+      // After the ending only the help button works again, so the ending can't be replayed.
       if(endFlag == false){
+        disabledUI = false;
         SwitchButtons(true);
       }else{
         informationButton.gameObject.SetActive(true);

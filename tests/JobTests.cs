@@ -313,8 +313,9 @@ public class JobTests : Play {
     Do("wait 8");
     Shows("  fadingMask: ETC/WHITE", "  thankYou: ETC/THANKYOU", "  EndScene: ETC/ENDSCENE y -20", "buttons: information");
     Heard("ad: shown and closed");
-    Do("click information", "tap 387 635");
+    Do("click information", "tap 387 635", "tap 252 557", "wait 5");
     Shows("buttons: information");
+    Assert.DoesNotContain("sound: closeDoor", heard);
   }
 
   [Fact]
