@@ -311,11 +311,10 @@ public class GameController : MonoBehaviour {
    }
 
   /// <summary>
-  /// Fades the welcome screen out over 1 second after a 1 second hold. Taps are ignored from the
-  /// start, and FadeIn keeps disabledUI true until the fade ends.
+  /// Fades the welcome screen out over 1 second after a 1 second hold. FadeIn keeps disabledUI true
+  /// until the fade ends.
   /// </summary>
   IEnumerator EntryProcedure(){
-    disabledUI = true;
     fadingSprite.sprite = Resources.Load<Sprite>("ETC/WELCOME");
     SetScene();
     yield return new WaitForSeconds(1.0f);

@@ -51,7 +51,7 @@ public class JobTests : Play {
     Heard("ad: loaded");
     Assert.Equal(1, PlayerPrefs.GetInt("CHAPTERNUM"));
     Shows("  baseLayer: Room/1N_D", "  fadingMask: ETC/WELCOME");
-    Do("tap 385 660", "wait 1.5");
+    Do("wait 1.5");
     Assert.Contains("  fadingMask: ETC/WELCOME alpha 0.", screen);
     Do("tap 385 660", "wait 0.6");
     Shows("  baseLayer: Room/1N_D", "buttons: goRight goLeft information");
