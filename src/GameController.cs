@@ -355,7 +355,7 @@ public class GameController : MonoBehaviour {
   public void RequestInterstitial() {
     string adUnitId = "YOUR_AD_UNIT_ID";
   
-    if(is_close_interstitial == true) {
+    if(interstitial != null) {
       interstitial.Destroy();
     }
   
@@ -1636,7 +1636,7 @@ public class GameController : MonoBehaviour {
             }else if(gadgetTrigger == 6){
               gadgetTrigger = 7;
             }else{
-              gadgetTrigger = 0;
+              gadgetTrigger = 1;
             }
           }else if(CheckTouchPos(mond4Pos)){
             futureSound.Play();
@@ -2697,7 +2697,7 @@ public class GameController : MonoBehaviour {
   IEnumerator EndEndAnime(){
     SwitchButtons(false);
     Vector3 pos = endScene.transform.position;
-    while(pos.y <= -20.0f){
+    while(pos.y < -20.0f){
       yield return new WaitForSeconds(Time.deltaTime);
       pos.y += 200.0f * Time.deltaTime;
       if(pos.y >= -20.0f){pos.y = -20.0f;}

@@ -62,7 +62,7 @@ public class RuleTests : Play {
     Do("tap 375 580", "tap 195 720", "tap 305 720", "tap 195 720", "tap 305 720", "tap 305 560", "tap 195 560", "tap 305 560", "tap 305 720", "tap 195 720", "wait 0.6");
     Shows("  baseLayer: Item/Mond");
     Continue("CHAPTERNUM", 2, "DIRECTION", "SecondW");
-    Do("tap 375 720", "tap 305 560", "tap 305 720", "tap 305 560", "tap 305 720", "tap 195 720", "tap 195 560", "tap 195 720", "tap 305 720", "tap 305 560", "wait 0.6");
+    Do("tap 375 720", "tap 305 560", "tap 305 720", "tap 305 720", "tap 305 720", "tap 195 720", "tap 195 560", "tap 195 720", "tap 305 720", "tap 305 560", "wait 0.6");
     Shows("  baseLayer: CloseUp/R_MONDWALL_L_MOND");
     Do("tap 305 720", "tap 195 720", "tap 195 560", "tap 195 720", "tap 305 720", "tap 305 560", "wait 0.6");
     Shows("  baseLayer: Item/MOND");
