@@ -328,7 +328,6 @@ public class GameController : MonoBehaviour {
     // button 0, so one tap on a phone is one action.
     if(Input.GetMouseButtonUp(0)){
       touchPos = Input.mousePosition;
-      touchPos = Input.mousePosition;
       Debug.Log("X= " + touchPos.x + " Y= " + touchPos.y);      
       // While the help window is open, taps go only to CheckInformation, even though disabledUI is
       // also true then.
@@ -1073,30 +1072,21 @@ public class GameController : MonoBehaviour {
       }
       if(sceneName == "PhotoLock1"){
         SetSceneImage("CloseUp/PHOTOLOCK1_L",0);
-        string r = "CloseUp/ALPHABET1_" + photo1Num1.ToString();
-        SetSceneImage(r,1);
-        string g = "CloseUp/ALPHABET2_" + photo1Num2.ToString();
-        SetSceneImage(g,2);
-        string b = "CloseUp/ALPHABET3_" + photo1Num3.ToString();
-        SetSceneImage(b,3);	
+        SetSceneImage("CloseUp/ALPHABET1_" + photo1Num1.ToString(),1);
+        SetSceneImage("CloseUp/ALPHABET2_" + photo1Num2.ToString(),2);
+        SetSceneImage("CloseUp/ALPHABET3_" + photo1Num3.ToString(),3);	
       }
       if(sceneName == "PhotoLock2"){
         SetSceneImage("CloseUp/PHOTOLOCK2_L",0);
-        string r = "CloseUp/ALPHABET1_" + photo2Num1.ToString();
-        SetSceneImage(r,1);
-        string g = "CloseUp/ALPHABET2_" + photo2Num2.ToString();
-        SetSceneImage(g,2);
-        string b = "CloseUp/ALPHABET3_" + photo2Num3.ToString();
-        SetSceneImage(b,3);	
+        SetSceneImage("CloseUp/ALPHABET1_" + photo2Num1.ToString(),1);
+        SetSceneImage("CloseUp/ALPHABET2_" + photo2Num2.ToString(),2);
+        SetSceneImage("CloseUp/ALPHABET3_" + photo2Num3.ToString(),3);	
       }
       if(sceneName == "PhotoLock3"){
       SetSceneImage("CloseUp/PHOTOLOCK3_L",0);
-        string r = "CloseUp/ALPHABET1_" + photo3Num1.ToString();
-        SetSceneImage(r,1);
-        string g = "CloseUp/ALPHABET2_" + photo3Num2.ToString();
-        SetSceneImage(g,2);
-        string b = "CloseUp/ALPHABET3_" + photo3Num3.ToString();
-        SetSceneImage(b,3);	
+        SetSceneImage("CloseUp/ALPHABET1_" + photo3Num1.ToString(),1);
+        SetSceneImage("CloseUp/ALPHABET2_" + photo3Num2.ToString(),2);
+        SetSceneImage("CloseUp/ALPHABET3_" + photo3Num3.ToString(),3);	
       }
       //FirstFloor
       if(sceneName == "MondWall"){
@@ -2937,10 +2927,8 @@ public class GameController : MonoBehaviour {
   }
   
   void AdjustTouchPoint(){
-    int scr_x = Screen.width;
-    int scr_y = Screen.height;
-    adjustWidth = refWidth / scr_x;
-    adjustHeight = refHeight / scr_y;
+    adjustWidth = refWidth / Screen.width;
+    adjustHeight = refHeight / Screen.height;
   }
 
   bool StrToBool(string str){
