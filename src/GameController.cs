@@ -2699,8 +2699,8 @@ public class GameController : MonoBehaviour {
   /// Puts a temporary image on layer 8 and redraws after tm seconds, which removes it. A tap during
   /// the wait redraws sooner.
   /// </summary>
-  IEnumerator MomentAnime(string SceneName,float tm){
-    SetSceneImage(SceneName,8);
+  IEnumerator MomentAnime(string imgName,float tm){
+    SetSceneImage(imgName,8);
     yield return new WaitForSeconds(tm);
     SetScene();
   }
@@ -2709,10 +2709,10 @@ public class GameController : MonoBehaviour {
   /// The mask is made opaque black before the direction changes, so the new floor is not seen
   /// before the fade.
   /// </summary>
-  IEnumerator RoomChangeAnime(bool rm){
+  IEnumerator RoomChangeAnime(bool goUp){
     disabledUI = true;
     fadingSprite.material.color = new Color(0.0f,0.0f,0.0f,1.0f);
-    if(rm == true){
+    if(goUp == true){
       directionName = "SecondW";
     }else{
       directionName = "FirstW";
@@ -2729,8 +2729,8 @@ public class GameController : MonoBehaviour {
     SaveData();
   }
   
-  void SwitchButtons(bool bl){
-    if(bl){
+  void SwitchButtons(bool show){
+    if(show){
       goRightButton.gameObject.SetActive(true);
       goLeftButton.gameObject.SetActive(true);
       returnButton.gameObject.SetActive(true);
@@ -2813,9 +2813,9 @@ public class GameController : MonoBehaviour {
   /// <summary>
   /// Switches to item view on the new item. gotItem makes the next SetScene play the pickup sound.
   /// </summary>
-  private void GotItemProcedure(string str){
+  private void GotItemProcedure(string itemName){
     gotItem = true;
-    currentItemName = str;
+    currentItemName = itemName;
     hotItemName = "Blank";
     itemMode = true;
     SaveData();
@@ -2883,9 +2883,9 @@ public class GameController : MonoBehaviour {
   /// <summary>
   /// An unknown name reads as 0, the same as an item not yet taken.
   /// </summary>
-  private int GetItemStatus(string str){
+  private int GetItemStatus(string itemName){
     for(int i = 0;i < item.Length; i ++ ){
-      if(item[i].itemName == str){
+      if(item[i].itemName == itemName){
         return item[i].itemStatus;
       }
     }
@@ -3150,10 +3150,10 @@ public class GameController : MonoBehaviour {
     }
   }
   
-  void SaveItemData(string str){
+  void SaveItemData(string itemName){
     for(int i = 0; i < item.Length; i++){
-      if(str == item[i].itemName){
-        PlayerPrefs.SetInt(str,item[i].itemStatus);
+      if(itemName == item[i].itemName){
+        PlayerPrefs.SetInt(itemName,item[i].itemStatus);
         break;
       }
     }
@@ -3162,10 +3162,10 @@ public class GameController : MonoBehaviour {
   /// <summary>
   /// A key that was never saved reads as 0, which means the item is treated as not taken.
   /// </summary>
-  void LoadItemData(string str){
+  void LoadItemData(string itemName){
     for(int i = 0; i < item.Length; i++){
-      if(str == item[i].itemName){
-        item[i].itemStatus = PlayerPrefs.GetInt(str);
+      if(itemName == item[i].itemName){
+        item[i].itemStatus = PlayerPrefs.GetInt(itemName);
       }
     }
   }
