@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The rules that the jobs rest on.
+/// The rules that the puzzles and the inventory rest on.
 /// </summary>
 public class RuleTests : Play {
   [Fact]

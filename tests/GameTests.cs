@@ -3,9 +3,9 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// One test for each job of the game, played from the example's start.
+/// One test for each thing a player does in the game, played from the example's start.
 /// </summary>
-public class JobTests : Play {
+public class GameTests : Play {
   [Fact]
   public void FirstStartChoosesTheLanguageAndHidesContinue(){
     screen = Host.Start(null);
